@@ -90,12 +90,12 @@ namespace ZalriDor.DJStreamer
         }
 
         /// <summary>
-        /// Formats with the thread's current culture, not AppCulture, so a double default follows
-        /// the machine's settings.
+        /// Formats with AppCulture, as the typed constructors do, so a double default reads back
+        /// the same on any machine.
         /// </summary>
         public void SetDefault(object defaultValue)
         {
-            this._default = defaultValue.ToString();
+            this._default = Convert.ToString(defaultValue, AppCulture.GetCulture());
         }
 
         public void ResetToDefault()

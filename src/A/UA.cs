@@ -1,0 +1,6 @@
+namespace A
+{
+    public sealed class UA
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace ZalriDor.DJStreamer
+{
+    public enum PrefKey
+    {
+        PlayList
+    }
+}
