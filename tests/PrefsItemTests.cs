@@ -106,6 +106,8 @@ namespace ZalriDor.DJStreamer.Tests
             StringWriter writer = new StringWriter();
             serializer.Serialize(writer, new List<PrefsItem> { item });
             Assert.DoesNotContain("IntValue", writer.ToString());
+            Assert.DoesNotContain("BoolValue", writer.ToString());
+            Assert.DoesNotContain("DoubleValue", writer.ToString());
             List<PrefsItem> read = (List<PrefsItem>)serializer.Deserialize(new StringReader(writer.ToString()));
             Assert.Equal(
                 new object[] { item.Key, item.Value, item.Default, item.Internal, item.ValueType },
