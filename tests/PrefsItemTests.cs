@@ -105,10 +105,11 @@ namespace ZalriDor.DJStreamer.Tests
             XmlSerializer serializer = new XmlSerializer(typeof(List<PrefsItem>));
             StringWriter writer = new StringWriter();
             serializer.Serialize(writer, new List<PrefsItem> { item });
-            Assert.DoesNotContain("IntValue", writer.ToString());
-            Assert.DoesNotContain("BoolValue", writer.ToString());
-            Assert.DoesNotContain("DoubleValue", writer.ToString());
-            List<PrefsItem> read = (List<PrefsItem>)serializer.Deserialize(new StringReader(writer.ToString()));
+            string xml = writer.ToString();
+            Assert.DoesNotContain("IntValue", xml);
+            Assert.DoesNotContain("BoolValue", xml);
+            Assert.DoesNotContain("DoubleValue", xml);
+            List<PrefsItem> read = (List<PrefsItem>)serializer.Deserialize(new StringReader(xml));
             Assert.Equal(
                 new object[] { item.Key, item.Value, item.Default, item.Internal, item.ValueType },
                 new object[] { read[0].Key, read[0].Value, read[0].Default, read[0].Internal, read[0].ValueType });
