@@ -25,10 +25,9 @@ namespace ZalriDor.DJStreamer
 
         public PrefsItem(string key, string value)
         {
-            string str = string.Empty;
             this._key = key;
             this._value = value;
-            this._default = str;
+            this._default = string.Empty;
             this._internal = false;
             this._type = typeof(string).ToString();
         }
@@ -45,11 +44,10 @@ namespace ZalriDor.DJStreamer
         /// </summary>
         public PrefsItem(string key, int value)
         {
-            int num = 0;
             IFormatProvider provider = AppCulture.GetCulture();
             this._key = key;
             this._value = value.ToString(provider);
-            this._default = num.ToString(provider);
+            this._default = 0.ToString(provider);
             this._internal = false;
             this._type = typeof(int).ToString();
         }
@@ -60,12 +58,11 @@ namespace ZalriDor.DJStreamer
 
         public PrefsItem(string key, bool value)
         {
-            bool flag = false;
             IFormatProvider provider = AppCulture.GetCulture();
             this._key = key;
             this._value = value.ToString(provider);
             // The default becomes "False".
-            this._default = flag.ToString(provider);
+            this._default = false.ToString(provider);
             this._internal = false;
             this._type = typeof(bool).ToString();
         }
@@ -76,11 +73,10 @@ namespace ZalriDor.DJStreamer
 
         public PrefsItem(string key, double value)
         {
-            double num = 0.0;
             IFormatProvider provider = AppCulture.GetCulture();
             this._key = key;
             this._value = value.ToString(provider);
-            this._default = num.ToString(provider);
+            this._default = 0.0.ToString(provider);
             this._internal = false;
             this._type = typeof(double).ToString();
         }
@@ -207,8 +203,7 @@ namespace ZalriDor.DJStreamer
             }
             set
             {
-                IFormatProvider provider = AppCulture.GetCulture();
-                this._value = value.ToString(provider);
+                this._value = value.ToString(AppCulture.GetCulture());
             }
         }
 
