@@ -8,7 +8,7 @@ namespace A
         private static CultureInfo culture;
 
         // Methods
-        protected AppCulture()
+        private AppCulture()
         {
         }
 
